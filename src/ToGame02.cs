@@ -1,0 +1,11 @@
+using UnityEngine;
+using UnityEngine.UI;
+using UnityEngine.SceneManagement;
+[AddComponentMenu("GameScripts/ToGame02")]
+public class ToGame02 : LoadScene
+{
+    public void Go()
+    {
+        ToDO("game_02");
+    }
+}

@@ -1,0 +1,5 @@
+using UnityEngine;
+using UnityEngine.UI;
+[AddComponentMenu("GameScripts/TransManager")]
+public class TransManager : LoadScene
+{ }

@@ -1,0 +1,26 @@
+using UnityEngine;
+
+/// <summary>
+/// Fourth chip pickup; it removes itself on load when already collected.
+/// </summary>
+public class chip04_get_logic : MonoBehaviour
+{
+    // Start is called before the first frame update
+    void Start()
+    {
+        if (Game_UI_logic.chip04)
+        {
+            Destroy(gameObject);
+            
+        }
+    }
+
+    private void OnTriggerEnter(Collider coll)
+    {
+        if (coll.tag == "Player")
+        {
+            Game_UI_logic.chip04 = true;
+            Destroy(gameObject);
+        }
+    }
+}

@@ -1,0 +1,20 @@
+using UnityEngine;
+
+public class circledoor_3_1_3 : tipTrigger
+{
+
+    protected override void Trans()
+    {
+
+        if (entered)
+        {
+            // Only keyboard F opens this door, and the on-screen F button is ignored.
+            if (Input.GetKey(KeyCode.F) && Data.currentCharactor == Charactor.girl)
+            {
+               
+                SameSceneTrans.trans("game03_1_Circledoor_death_right");
+                
+            }
+        }
+    }
+}

@@ -1,0 +1,20 @@
+using UnityEngine;
+
+/// <summary>
+/// Both methods are empty, so this component does nothing when run.
+/// </summary>
+public class eggKiteDied : MonoBehaviour
+{
+    // Start is called before the first frame update
+    void Start()
+    {
+
+    }
+
+    // Update is called once per frame
+    void Update()
+    {
+
+    }
+
+}

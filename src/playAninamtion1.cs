@@ -1,0 +1,16 @@
+using UnityEngine;
+
+[AddComponentMenu("GameScripts/playAninamtion")]
+public class playAninamtion1 : MonoBehaviour
+{
+    public Animation ani;//声明一个变量控制动画
+
+    public void Go()
+    {
+        // Same check as playAni: warning plays only in sceneMode.door.
+        if (callMap.mode == sceneMode.door)
+        {
+            ani.Play("warning");
+        }
+    }
+}

@@ -1,0 +1,17 @@
+using UnityEngine;
+
+public class rotale1 : MonoBehaviour
+{
+    // Start is called before the first frame update
+    void Start()
+    {
+        
+    }
+
+    // Update is called once per frame
+    void Update()
+    {
+        // Turns 5 degrees per second about local z, whatever the frame rate.
+        transform.Rotate(0, 0, 5 * Time.deltaTime);
+    }
+}
