@@ -1,6 +1,5 @@
 using UnityEngine.UI;
 using UnityEngine;
-using Assets.core.script;
 
 public class talteria_time
 {

@@ -7,8 +7,8 @@ public class playAninamtion1 : MonoBehaviour
 
     public void Go()
     {
-        // Same check as playAni: warning plays only in sceneMode.door.
-        if (callMap.mode == sceneMode.door)
+        // Same check as playAni: warning plays only in model.trans.
+        if (callMap.mode == model.trans)
         {
             ani.Play("warning");
         }

@@ -1,0 +1,35 @@
+// Small working replacement for the EasyTouch asset's joystick and button: moving the stick raises
+// EasyJoystick.On_JoystickMove with its axis; pressing or releasing an enabled EasyButton sends its
+// down and up message names to its receiver object. The host's part drives them (EngineHost).
+using UnityEngine;
+
+public class MovingJoystick
+{
+    public Vector2 joystickAxis;
+}
+
+public class EasyJoystick : MonoBehaviour
+{
+    public delegate void JoystickMoveHandler(MovingJoystick move);
+    public static event JoystickMoveHandler On_JoystickMove;
+
+    internal void Move(Vector2 axis)
+    {
+        if (On_JoystickMove != null) On_JoystickMove(new MovingJoystick { joystickAxis = axis });
+    }
+    internal static void Clear() { On_JoystickMove = null; }
+}
+
+public class EasyButton : MonoBehaviour
+{
+    public bool enable = true;
+    public GameObject receiverGameObject;
+    public string downMethodName = "";
+    public string upMethodName = "";
+
+    internal void Press(bool down)
+    {
+        string message = down ? downMethodName : upMethodName;
+        if (enable && receiverGameObject != null && message != "") receiverGameObject.SendMessage(message, this);
+    }
+}
