@@ -15,9 +15,12 @@ public abstract class GameTest
 {
     static readonly List<(FieldInfo field, object value)> statics = new List<(FieldInfo, object)>();
 
-    protected GameTest()
+    protected GameTest() { NewRun(false); }
+
+    // A new run of the game: a fresh engine (keeping the save file if asked) and fresh statics.
+    protected static void NewRun(bool keepSave = true)
     {
-        EngineHost.Reset();
+        EngineHost.Reset(keepSave);
         if (statics.Count == 0)
             foreach (Type t in typeof(Data).Assembly.GetTypes().Where(t => !t.IsGenericTypeDefinition))
             {
