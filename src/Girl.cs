@@ -11,6 +11,12 @@ public class Girl : girlControl
 
     }
 
+    void Update()
+    {
+        girlAnimation();
+        isgrounded = characterController.isGrounded;
+    }
+
     /// <summary>
     /// Pushes the aniState that girlControl computes into the animator on every physics step.
     /// </summary>

@@ -10,8 +10,6 @@ public class NewGirl : NewGirlControl
 
         //是否获得二次跳技能
         canJumpTwice = Game_UI_logic.skill_jump_double;
-        // Overrides the value just read from Game_UI_logic, so double jump is always on at start.
-        canJumpTwice = true;
         NewGirlControl.OnPlatform = true;
 
         jump_cnt = 0;
