@@ -59,7 +59,7 @@ namespace UnityEngine
     }
 
     // Plain rule: Move adds the motion; the controller stops at the ground height the host's part
-    // sets, and isGrounded is true while it stands on it.
+    // sets, and isGrounded is true while it stands on it. velocity is the move it made, per second.
     public class CharacterController : Collider
     {
         internal float? ground;
@@ -68,11 +68,11 @@ namespace UnityEngine
 
         public void Move(Vector3 motion)
         {
-            Vector3 p = transform.position + motion;
+            Vector3 from = transform.position, p = from + motion;
             isGrounded = ground.HasValue && p.y <= ground.Value;
             if (isGrounded) p.y = ground.Value;
             transform.position = p;
-            velocity = Time.deltaTime > 0 ? motion / Time.deltaTime : Vector3.zero;
+            velocity = Time.deltaTime > 0 ? (p - from) / Time.deltaTime : Vector3.zero;
         }
     }
 
