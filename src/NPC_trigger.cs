@@ -53,9 +53,8 @@ public class NPC_trigger : MonoBehaviour
                     
                 if (!bought)
                 {
-                    // Needs more than 10 points for a price of 10, so exactly 10 points is not
-                    // enough.
-                    if (Game_UI_logic.pointlizi_cnt > 10)
+                    // Needs at least 10 points for a price of 10.
+                    if (Game_UI_logic.pointlizi_cnt >= 10)
                     {
                         bought = true;
                         Game_UI_logic.pointlizi_cnt -= 10;
