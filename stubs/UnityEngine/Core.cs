@@ -12,7 +12,7 @@ namespace UnityEngine
         public static float deltaTime;
         public static float fixedDeltaTime = 0.02f;
         public static float timeScale = 1f;
-        public static float time;
+        internal static float time;
 
         internal static void BeginFrame(float frame)
         {

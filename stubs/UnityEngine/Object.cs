@@ -31,7 +31,7 @@ namespace UnityEngine
         public static void Destroy(Object obj) { Destroy(obj, 0f); }
         public static void Destroy(Object obj, float t) { if (obj) EngineHost.ScheduleDestroy(obj, t); }
 
-        public static T Instantiate<T>(T original) where T : Object { return (T)EngineHost.Copy(original, null); }
+        static T Instantiate<T>(T original) where T : Object { return (T)EngineHost.Copy(original, null); }
         public static T Instantiate<T>(T original, Transform parent) where T : Object { return (T)EngineHost.Copy(original, parent); }
         public static T Instantiate<T>(T original, Vector3 position, Quaternion rotation) where T : Object
         {
@@ -53,7 +53,6 @@ namespace UnityEngine
         public string tag = "Untagged";
         public Transform transform { get; private set; }
 
-        public GameObject() : this("New Game Object") { }
         public GameObject(string name)
         {
             this.name = name;
@@ -125,8 +124,6 @@ namespace UnityEngine
         public T GetComponent<T>() { return gameObject.GetComponent<T>(); }
         public T GetComponentInChildren<T>() { return gameObject.GetComponentInChildren<T>(); }
         public bool CompareTag(string t) { return gameObject.tag == t; }
-        public void SendMessage(string methodName) { gameObject.SendMessage(methodName, null); }
-        public void SendMessage(string methodName, object value) { gameObject.SendMessage(methodName, value); }
     }
 
     public class Behaviour : Component

@@ -38,16 +38,10 @@ namespace UnityEngine
         {
             position += relativeTo == Space.Self ? rotation * translation : translation;
         }
-        public void Translate(float x, float y, float z) { Translate(new Vector3(x, y, z), Space.Self); }
-        public void Translate(float x, float y, float z, Space relativeTo) { Translate(new Vector3(x, y, z), relativeTo); }
 
-        public void Rotate(Vector3 eulers) { Rotate(eulers, Space.Self); }
-        public void Rotate(Vector3 eulers, Space relativeTo)
-        {
-            rotation = relativeTo == Space.Self ? rotation * Quaternion.Euler(eulers.x, eulers.y, eulers.z) : Quaternion.Euler(eulers.x, eulers.y, eulers.z) * rotation;
-        }
-        public void Rotate(float x, float y, float z) { Rotate(new Vector3(x, y, z), Space.Self); }
-        public void Rotate(float x, float y, float z, Space relativeTo) { Rotate(new Vector3(x, y, z), relativeTo); }
+        // Euler angles in degrees, about the object's own axes.
+        public void Rotate(Vector3 eulers) { rotation = rotation * Quaternion.Euler(eulers.x, eulers.y, eulers.z); }
+        public void Rotate(float x, float y, float z) { Rotate(new Vector3(x, y, z)); }
 
         // This transform and every one below it, depth first.
         internal IEnumerable<Transform> Walk()
