@@ -238,7 +238,6 @@ namespace UnityEngine
         // Scenes.
         internal static Scene SceneAt(int index) { return index >= 0 && index < scenes.Count ? new Scene(scenes[index].name, index) : new Scene("", index); }
         internal static Scene SceneNamed(string name) { return new Scene(name, scenes.FindIndex(s => s.name == name)); }
-        internal static int SceneCount { get { return scenes.Count; } }
 
         internal static void RequestLoad(string name) { pendingLoad = name; }
         internal static AsyncOperation RequestLoadAsync(string name)
