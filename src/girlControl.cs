@@ -53,6 +53,7 @@ public class girlControl : MonoBehaviour
         {
             wjnuse = -1;
             aniState = 0.5f;//切动画
+            standTime = 0;
         }
         /**
          * 停止

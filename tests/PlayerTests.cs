@@ -171,6 +171,12 @@ public class PlayerTests : GameTest
         Assert.Equal(0.3f, AnimState(girl));
         EngineHost.Step(20);
         Assert.Equal(0.1f, AnimState(girl));
+        EngineHost.SetState(girl.GetComponent<Animator>(), "idle");
+        EngineHost.Step(10);
+        EngineHost.Press(KeyCode.A);
+        EngineHost.Step(2);
+        Assert.Equal(0.5f, AnimState(girl));
+        EngineHost.Release(KeyCode.A);
 
         girl.SendMessage("open_jump_particle");
         Assert.False(particle.activeSelf);
