@@ -261,9 +261,12 @@ public class HazardTests : GameTest
         Assert.True(follow.enabled && !girl.GetComponent<NewGirl>().enabled && girl.GetComponent<autoMove2>());
         Step();
         Assert.Equal(new Vector3(2, 0, 0), body.velocity);
-        Step(140);
+        Step(85);
         Assert.True(Died(girl));
-        Step(60);
+        float caught = X(girl);
+        Step(40);
+        Assert.Equal(caught, X(girl));
+        Step(20);
         Assert.Equal("game_5_1", Active);
     }
 

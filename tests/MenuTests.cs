@@ -65,7 +65,7 @@ public class MenuTests : GameTest
         var clicks = new (Action click, string scene)[]
         {
             (() => go.Go(), "diff_choose"), (() => help.help(), "help"), (() => jump.StartEvent(), "help"),
-            (() => back.tomenu(), "start"), (() => toStart.StartEvent(), "Start"), (() => good.help(), "game_5_1"),
+            (() => back.tomenu(), "start"), (() => toStart.StartEvent(), "start"), (() => good.help(), "game_5_1"),
             (() => pages[0].onClick.Invoke(), "start"), (() => pages[1].onClick.Invoke(), "Developer_list"),
             (() => pages[2].onClick.Invoke(), "more"),
         };
@@ -76,6 +76,7 @@ public class MenuTests : GameTest
             click();
             EngineHost.Step();
             Assert.Equal(scene, Active);
+            Assert.Equal(scene == "start", GameObject.Find("to start") != null);
         }
         SceneManager.LoadScene("start");
         EngineHost.Step();

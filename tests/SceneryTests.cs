@@ -75,6 +75,20 @@ public class SceneryTests : GameTest
         Tap(KeyCode.Q);
         Assert.False(shadow.activeSelf);
         Assert.Equal((1, new Vector3(4, 0, 0)), (Game_UI_logic.pointlizi_cnt, girl.transform.position));
+
+        GameObject touchQ = Obj("touch Q");
+        Add<Android_enter_Q>(touchQ);
+        EasyButton q = Add<EasyButton>(touchQ, b => { b.receiverGameObject = touchQ; b.downMethodName = "Q"; b.pressMethodName = "Qkeep"; b.upMethodName = "Qout"; });
+        Game_UI_logic.pointlizi_cnt = 5;
+        PressButton(q);
+        Step();
+        girl.transform.position = new Vector3(6, 0, 0);
+        Step(5);
+        Assert.Equal((3, new Vector3(4, 0, 0)), (Game_UI_logic.pointlizi_cnt, shadow.transform.position));
+        ReleaseButton(q);
+        Step();
+        Assert.Equal(new Vector3(4, 0, 0), girl.transform.position);
+        Assert.False(shadow.activeSelf);
     }
 
     [Fact]

@@ -58,8 +58,9 @@ namespace UnityEngine
         public bool enabled = true;
     }
 
-    // Plain rule: Move adds the motion; the controller stops at the ground height the host's part
-    // sets, and isGrounded is true while it stands on it. velocity is the move it made, per second.
+    // Plain rule: Move adds the motion (none while disabled, as in Unity); the controller stops at
+    // the ground height the host's part sets, and isGrounded is true while it stands on it.
+    // velocity is the move it made, per second.
     public class CharacterController : Collider
     {
         internal float? ground;
@@ -68,6 +69,7 @@ namespace UnityEngine
 
         public void Move(Vector3 motion)
         {
+            if (!enabled) return;
             Vector3 from = transform.position, p = from + motion;
             isGrounded = ground.HasValue && p.y <= ground.Value;
             if (isGrounded) p.y = ground.Value;

@@ -10,8 +10,9 @@
 //   EngineHost.SetGround(controller, y)  the ground height a CharacterController stops at
 //   EngineHost.SetState(animator, name)  an Animator's current state
 //   EngineHost.Drawn                     what the last OnGUI pass drew (labels' text, textures' names)
-//   EngineHost.MoveStick(joystick, axis) move an EasyJoystick stick (Vector2.zero lets it go)
-//   EngineHost.PressButton(button) / ReleaseButton(button)  press and release an EasyButton
+//   EngineHost.MoveStick(joystick, axis) move an EasyJoystick stick (an axis of (0, 0) lets it go)
+//   EngineHost.PressButton(button) / ReleaseButton(button)  press and release an EasyButton;
+//                                        each frame between them but the first sends its held message
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -92,6 +93,7 @@ namespace UnityEngine
                 Send("FixedUpdate");
                 Time.deltaTime = dt;
             }
+            foreach (EasyButton b in Running().OfType<EasyButton>()) b.Hold();
             Send("Update");
             foreach (Coroutine c in routines.ToList())
                 if (!c.done && Ready(c)) Resume(c);
@@ -237,7 +239,12 @@ namespace UnityEngine
 
         // Scenes.
         internal static Scene SceneAt(int index) { return index >= 0 && index < scenes.Count ? new Scene(scenes[index].name, index) : new Scene("", index); }
-        internal static Scene SceneNamed(string name) { return new Scene(name, scenes.FindIndex(s => s.name == name)); }
+        // Unity matches a scene's name whatever its case; the scene keeps its registered name.
+        internal static Scene SceneNamed(string name)
+        {
+            int index = scenes.FindIndex(s => string.Equals(s.name, name, StringComparison.OrdinalIgnoreCase));
+            return index >= 0 ? SceneAt(index) : new Scene(name, -1);
+        }
 
         internal static void RequestLoad(string name) { pendingLoad = name; }
         internal static AsyncOperation RequestLoadAsync(string name)
@@ -251,8 +258,7 @@ namespace UnityEngine
             foreach (GameObject g in objects.Where(g => g.transform.parent == null).ToList()) Kill(g);
             active = SceneNamed(name);
             building = new List<Behaviour>();
-            int index = scenes.FindIndex(s => s.name == name);
-            if (index >= 0) scenes[index].build();
+            if (active.buildIndex >= 0) scenes[active.buildIndex].build();
             List<Behaviour> woken = building;
             building = null;
             foreach (Behaviour b in woken) if (!b.destroyed && InScene(b.gameObject) && b.gameObject.activeInHierarchy) Wake(b);
