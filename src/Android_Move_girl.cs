@@ -32,9 +32,13 @@ public class Android_Move_girl : MonoBehaviour//安卓移动
 
     void OnEnable()
     {
-        // Subscribes on every enable; there is no matching unsubscribe here, so each re-enable
-        // adds one more handler.
+        // Subscribes on every enable; OnDisable unsubscribes, so one handler is held at a time.
         EasyJoystick.On_JoystickMove += OnJoystickMove;
+    }
+
+    void OnDisable()
+    {
+        EasyJoystick.On_JoystickMove -= OnJoystickMove;
     }
 
     void OnMouseUpAsButton(EasyButton button)

@@ -36,6 +36,9 @@ public class CreateGirl4_1 : MonoBehaviour
             case transFlag.game4_1_right:
                 newPosition = BornPoint.point["game4_1_left"];
                 break;
+            case transFlag.game4_1_left:
+                newPosition = BornPoint.point["game4_1_right"];
+                break;
             case transFlag.game4_1_upleft:
                 newPosition = BornPoint.point["game4_1_upright"];
                 break;
@@ -54,7 +57,6 @@ public class CreateGirl4_1 : MonoBehaviour
             case transFlag.game4_1_friright:
                 newPosition = BornPoint.point["game4_1_frileft"];
                 break;
-            // game4_1_left has no case, so it lands on start like any unlisted flag.
             default:
                 newPosition = BornPoint.point["game4_1_start"];
                 break;

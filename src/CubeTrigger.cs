@@ -12,8 +12,8 @@ public class CubeTrigger : MonoBehaviour
         if (move)
         {
 
-            // Stops within 0.5 units of aim; Dangerdown still runs on that frame.
-            if ((aim - transform.position).magnitude < 0.5f)
+            // Stops once the hazard is within 0.5 units of aim; Dangerdown still runs on that frame.
+            if ((aim - danger.transform.position).magnitude < 0.5f)
             {
                 move = false;
             }

@@ -42,7 +42,7 @@ public class Danger : MonoBehaviour
         // The hazard returns to its start 0.5 s after the player respawns.
         yield return new WaitForSeconds(2f);
 
-        new CubeTrigger().move = false;
+        foreach (CubeTrigger trigger in FindObjectsOfType<CubeTrigger>()) if (trigger.danger == obj) trigger.move = false;
         obj.transform.position = initPosition;
 
     }

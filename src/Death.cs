@@ -35,7 +35,7 @@ public class Death : MonoBehaviour
     {
         yield return new WaitForSeconds(1f);
 
-        new CubeTrigger().move = false;
+        foreach (CubeTrigger trigger in FindObjectsOfType<CubeTrigger>()) if (trigger.danger == obj) trigger.move = false;
         obj.transform.position = initPosition;
 
     }

@@ -1,7 +1,7 @@
 using UnityEngine;
 
 /// <summary>
-/// Logs Player-tagged entries. Start replaces any inspector-assigned drop.
+/// Logs Player-tagged entries. Start replaces any inspector-assigned drop with the first child.
 /// </summary>
 public class FallDropTrigger : MonoBehaviour
 {
@@ -9,7 +9,7 @@ public class FallDropTrigger : MonoBehaviour
     // Start is called before the first frame update
     void Start()
     {
-        drop = gameObject.GetComponentInChildren<Transform>().gameObject;
+        drop = gameObject.transform.GetChild(0).gameObject;
         UnityEngine.Debug.Log(drop.name);
     }
 

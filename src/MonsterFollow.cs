@@ -39,6 +39,7 @@ public class MonsterFollow : MonoBehaviour
         {
             //stop moving
             Speed=Vector3.zero;
+            enabled=false;
             //play animation and kill the player
             StartCoroutine(CatchByMonster(player));
         }

@@ -35,7 +35,7 @@ public class ToRightInductionDoorTrigger : tipTrigger
     }
 
     protected override void exit(Collider other) {
-        if (other.name.Equals("firefly") && Data.currentCharactor == Charactor.firefly) {
+        if (other.tag.Equals("firefly") && Data.currentCharactor == Charactor.firefly) {
             tip.GetComponent<Renderer>().enabled = false;
             tip.GetComponent<Animator>().enabled = false;
             entered = false;

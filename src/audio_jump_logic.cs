@@ -13,8 +13,8 @@ public class audio_jump_logic : MonoBehaviour
     // Update is called once per frame
     void Update()
     {
-        // GetKey is true every frame Space is held; the touch flag is reset only after a play.
-        if (Input.GetKey(KeyCode.Space) || Game_UI_logic.control_player_jump_audio==1) {
+        // GetKeyDown is true on the press frame only; the touch flag is reset only after a play.
+        if (Input.GetKeyDown(KeyCode.Space) || Game_UI_logic.control_player_jump_audio==1) {
             // If the girl is not grounded, the touch flag stays at 1 until she lands.
             if (Data.currentCharactor == Charactor.girl && Girl.isgrounded)
             {

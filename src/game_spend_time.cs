@@ -18,8 +18,9 @@ public class game_spend_time : MonoBehaviour
     }
     string change_time()
     {
-        // Treats 60 physics steps as one second; for example, 216000 steps gives 1时0分0秒.
-        int total = Game_UI_logic.time_save/60;
+        // Treats 50 physics steps (the default 0.02 s timestep) as one second; for example, 180000
+        // steps gives 1时0分0秒.
+        int total = Game_UI_logic.time_save/50;
         int total_h = total/(60);
         int total_hh = total_h/(60);
         string temp = total_hh + "时" + total_h%(60) + "分"  + total%(60) + "秒";

@@ -36,7 +36,7 @@ public class girldeath3_1 : MonoBehaviour
     IEnumerator reset(GameObject obj)
     {
         yield return new WaitForSeconds(1.0f);
-        new CubeTrigger().move = false;
+        foreach (CubeTrigger trigger in FindObjectsOfType<CubeTrigger>()) if (trigger.danger == obj) trigger.move = false;
         obj.transform.position = initPosition;
     }
 }

@@ -34,7 +34,7 @@ public class girl_death3_2 : MonoBehaviour
     IEnumerator reset(GameObject obj)
     {
         yield return new WaitForSeconds(1.0f);
-        new CubeTrigger().move = false;
+        foreach (CubeTrigger trigger in FindObjectsOfType<CubeTrigger>()) if (trigger.danger == obj) trigger.move = false;
         obj.transform.position = initPosition;
     }
 }

@@ -29,7 +29,7 @@ public class newMonsterFollow : MonoBehaviour
         // position.
         dir = pos.position - transform.position; //怪物向量方向设置为玩家位置减去怪物本身的位置
 		
-        if (dir.magnitude < deathDistance)    //判定玩家和怪物的碰撞
+        if (dir.magnitude < deathDistance && cc.enabled)    //判定玩家和怪物的碰撞
         {
 
             //设置玩家死亡判定变成IEnumerator的形式

@@ -59,7 +59,7 @@ public class talteria_launch_logic : MonoBehaviour
         // defaults that is at most 99 spawns.
         if (timecnt%fps_time_creat == 0&&timecnt<3000)
         {
-            if (gameobject_cnt > 999)
+            if (gameobject_cnt >= 999)
             { 
                 gameobject_cnt = 0;
             }

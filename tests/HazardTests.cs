@@ -1,3 +1,5 @@
+using System;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using UnityEngine;
@@ -138,6 +140,7 @@ public class HazardTests : GameTest
         foreach (var (add, frames, back, guarded, resets) in hazards)
         {
             GameObject hazard = add(Obj("hazard")).gameObject;
+            Add<CubeTrigger>(Obj("fall"), c => { c.danger = hazard; c.aim = new Vector3(0, -99, 0); c.speed = 0.01f; c.move = resets; });
             Step();
             hazard.transform.position = fallen;
             girl.transform.position = new Vector3(9, 0, 0);
@@ -194,10 +197,10 @@ public class HazardTests : GameTest
     public void HazardsAndRespawn_TrapsFallVanishAndOpenForTheGirl()
     {
         GameObject girl = Girl(), cube = Obj("cube"), trap = Obj("trap"), zone = Obj("zone"), self = Obj("self"), gone = Obj("gone");
-        GameObject up = Obj("up"), down = Obj("down"), tip = Obj("tip"), gate = Obj("gate");
+        GameObject up = Obj("up"), down = Obj("down"), tip = Obj("tip"), gate = Obj("gate"), fall = Obj("fall");
         cube.transform.position = new Vector3(0, 5, 0);
         SpriteRenderer look = Add<SpriteRenderer>(cube, r => r.enabled = false);
-        Add<CubeTrigger>(cube, c => { c.danger = cube; c.aim = new Vector3(0, 2, 0); c.speed = 0.5f; });
+        Add<CubeTrigger>(fall, c => { c.danger = cube; c.aim = new Vector3(0, 2, 0); c.speed = 0.5f; });
         Add<CubeDanger>(zone, c => c.trap = trap);
         Add<DestroyTrap>(zone, d => d.trap = gone);
         Add<trap01>(self);
@@ -207,7 +210,7 @@ public class HazardTests : GameTest
         Add<Open>(gate, o => { o.up = up; o.down = down; o.tip = tip; });
         Step();
 
-        Touch(cube, girl);
+        Touch(fall, girl);
         Assert.True(look.enabled);
         Step(20);
         Assert.InRange(cube.transform.position.y, 1.5f, 2.5f);
@@ -244,7 +247,10 @@ public class HazardTests : GameTest
         Assert.Equal(1.5f, X(monster), 4);
         Step(3);
         Assert.True(Died(girl) && !girl.GetComponent<CharacterController>().enabled);
-        Step(50);
+        float caught = X(monster);
+        Step(10);
+        Assert.Equal(caught, X(monster));
+        Step(40);
         Assert.Equal(("Egg_02", "load_scenes"), (Globe.loadName, Active));
     }
 
@@ -263,6 +269,9 @@ public class HazardTests : GameTest
         Assert.Equal(new Vector3(2, 0, 0), body.velocity);
         Step(85);
         Assert.True(Died(girl));
+        girl.GetComponent<Animator>().Rebind();
+        Step();
+        Assert.False(Died(girl));
         float caught = X(girl);
         Step(40);
         Assert.Equal(caught, X(girl));
@@ -295,6 +304,13 @@ public class HazardTests : GameTest
         Touch(zone, girl, "OnTriggerExit");
         Step(20);
         Assert.Equal(at, last.transform.position);
+
+        TextWriter console = Console.Out, log = new StringWriter();
+        Console.SetOut(log);
+        Add<talteria_launch_logic>(Obj("rapid"), l => { l.creat_gameobject = new[] { Prefab("shot") }; l.fps_time_creat = 1; });
+        Step(1001);
+        Console.SetOut(console);
+        Assert.DoesNotContain("Error", log.ToString());
 
         Add<talteria_monster_move_logic>(walker, w => { w.finalPos = new Vector3(1, 0, 0); w.StepPerSec = 6; });
         Step(10);

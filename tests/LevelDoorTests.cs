@@ -114,6 +114,14 @@ public class LevelDoorTests : GameTest
         Data.currentCharactor = Charactor.girl;
         Step();
         Assert.Equal(("rebirthSpace", transFlag.rebirthSpace), (Active, BornPoint.transFlag));
+
+        door = Level(A<ToRightInductionDoorTrigger>());
+        firefly.name = "firefly light";
+        Data.currentCharactor = Charactor.firefly;
+        Touch(door, firefly);
+        Touch(door, firefly, "OnTriggerExit");
+        Tap(KeyCode.F);
+        Assert.Equal((false, "level"), (Shown, Active));
     }
 
     [Fact]

@@ -1,3 +1,4 @@
+using System.Linq;
 using UnityEngine;
 using Xunit;
 
@@ -26,5 +27,11 @@ public class LevelTests : GameTest
         EngineHost.Step();
         Assert.Equal(points[0], GameObject.Find("girl").transform.position);
         Assert.Equal(3, BornPoint.point.Count);
+
+        Vector3[] nine = Enumerable.Range(0, 9).Select(i => new Vector3(i, 1, 0)).ToArray();
+        BornPoint.transFlag = transFlag.game4_1_left;
+        Open("game_4_1", () => Add<CreateGirl4_1>(Obj("spawner"), c => { c.charactor = group; c.position = nine; }));
+        EngineHost.Step();
+        Assert.Equal(nine[2], GameObject.Find("girl").transform.position);
     }
 }

@@ -142,7 +142,7 @@ public class MenuSaveTests : GameTest
         EngineHost.Step(3);
         Assert.Equal(3, Game_UI_logic.time_save);
         Time.timeScale = 1;
-        Game_UI_logic.time_save = 60 * 3661 - 1;
+        Game_UI_logic.time_save = 50 * 3661 - 1;
         EngineHost.Step();
         Assert.Equal("1时1分1秒", Find<Text>("clock").text);
 
