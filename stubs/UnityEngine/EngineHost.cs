@@ -122,7 +122,7 @@ namespace UnityEngine
 
         // Behaviours that get loop messages: enabled, on an active object of the loaded scene.
         static List<Behaviour> Running() { return Running<Behaviour>().Where(b => b.enabled).ToList(); }
-        static List<T> Running<T>() where T : Component
+        internal static List<T> Running<T>() where T : Component
         {
             return objects.Where(g => g.activeInHierarchy).SelectMany(g => g.components.OfType<T>()).ToList();
         }

@@ -32,10 +32,7 @@ namespace UnityEngine
         public static void Destroy(Object obj, float t) { if (obj) EngineHost.ScheduleDestroy(obj, t); }
 
         // The components of type T on the loaded scenes' active objects.
-        public static T[] FindObjectsOfType<T>() where T : Component
-        {
-            return EngineHost.Live().Where(g => g.activeInHierarchy).SelectMany(g => g.components.OfType<T>()).ToArray();
-        }
+        public static T[] FindObjectsOfType<T>() where T : Component { return EngineHost.Running<T>().ToArray(); }
 
         static T Instantiate<T>(T original) where T : Object { return (T)EngineHost.Copy(original, null); }
         public static T Instantiate<T>(T original, Transform parent) where T : Object { return (T)EngineHost.Copy(original, parent); }
